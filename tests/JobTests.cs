@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 using ArtOfTest.WebAii.Controls.HtmlControls;
 using ArtOfTest.WebAii.Core;
 using test;
@@ -77,6 +78,19 @@ namespace tests
             File.WriteAllText(Path.Combine(folder, "Other.aspx"), page);
             Open(manager, Path.Combine(folder, "Other.aspx"));
             Assert.Throws<TimeoutException>(() => new Pages(manager).SDC全系统管理中心.FrameIfr9031);
+        }
+
+        [Fact]
+        public void CodedStepPressesEnterOnceInTheOrganisationSelector()
+        {
+            Manager manager = new Manager();
+            Open(manager, Stub("DefaultRadStartButton.aspx"));
+
+            new WebTest().WebTest_CodedStep();
+
+            Pages.SDC全系统管理中心Page center = new Pages(manager).SDC全系统管理中心;
+            Assert.Equal(Keys.Enter, Assert.Single(center.OrgChoiceComBoxLInputText.Element.ReceivedKeys));
+            Assert.Empty(center.MenuCodeQuickText.Element.ReceivedKeys);
         }
     }
 }
