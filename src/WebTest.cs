@@ -3,7 +3,6 @@ using ArtOfTest.WebAii.Controls.HtmlControls;
 
 using ArtOfTest.WebAii.Core;
 using ArtOfTest.WebAii.Controls;
-using ArtOfTest.WebAii.Controls.HtmlControls;
 using ArtOfTest.WebAii.Design;
 using ArtOfTest.WebAii.Design.Execution;
 using ArtOfTest.WebAii.Win32.Dialogs;
